@@ -5,7 +5,6 @@ using UnityEngine;
 using Jotunn.Entities;
 using Jotunn.Configs;
 using Jotunn.Managers;
-using Jotunn.Utils;
 
 namespace MoreLights
 {
