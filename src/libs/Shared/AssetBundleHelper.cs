@@ -11,10 +11,8 @@ namespace Shared
             var execAssembly = Assembly.GetExecutingAssembly();
             var resourceName = execAssembly.GetManifestResourceNames().Single(str => str.EndsWith(fileName));
 
-            using (var stream = execAssembly.GetManifestResourceStream(resourceName))
-            {
-                return AssetBundle.LoadFromStream(stream);
-            }
+            var stream = execAssembly.GetManifestResourceStream(resourceName);
+            return AssetBundle.LoadFromStream(stream);
         }
     }
 }
