@@ -72,9 +72,8 @@ namespace MoreLights
             AssetBundle assetBundleLocal = Shared.AssetBundleHelper.GetAssetBundleFromResources("morelights");
 
             //load the assets
-            var siegemodPack = assetBundleLocal.LoadAsset<GameObject>("h_woodtorch_cyan");
+            GameObject src = assetBundleLocal.LoadAsset<GameObject>("h_woodtorch_cyan");
 
-            GameObject src = siegemodPack;
             PieceConfig pieceConfig = new PieceConfig();
             pieceConfig.PieceTable = "Hammer";
             pieceConfig.Category = "MoreLights";
@@ -105,9 +104,8 @@ namespace MoreLights
 
 
             //first add the asset
-            var siegemodPack1 = assetBundleLocal.LoadAsset<GameObject>("h_woodtorch_green");
+            GameObject src1 = assetBundleLocal.LoadAsset<GameObject>("h_woodtorch_green");
 
-            GameObject src1 = siegemodPack1;
             PieceConfig pieceConfig1 = new PieceConfig();
             pieceConfig1.PieceTable = "Hammer";
             pieceConfig1.Category = "MoreLights";
@@ -138,9 +136,8 @@ namespace MoreLights
 
 
             //first add the asset
-            var siegemodPack2 = assetBundleLocal.LoadAsset<GameObject>("h_woodtorch_purple");
+            GameObject src2 = assetBundleLocal.LoadAsset<GameObject>("h_woodtorch_purple");
 
-            GameObject src2 = siegemodPack2;
             PieceConfig pieceConfig2 = new PieceConfig();
             pieceConfig2.PieceTable = "Hammer";
             pieceConfig2.Category = "MoreLights";
@@ -177,9 +174,8 @@ namespace MoreLights
 
 
             //first add the asset
-            var siegemodPack3 = assetBundleLocal.LoadAsset<GameObject>("h_woodtorch_red");
+            GameObject src3 = assetBundleLocal.LoadAsset<GameObject>("h_woodtorch_red");
 
-            GameObject src3 = siegemodPack3;
             PieceConfig pieceConfig3 = new PieceConfig();
             pieceConfig3.PieceTable = "Hammer";
             pieceConfig3.Category = "MoreLights";
@@ -210,9 +206,8 @@ namespace MoreLights
 
 
             //first add the asset
-            var siegemodPack4 = assetBundleLocal.LoadAsset<GameObject>("h_woodtorch_white");
+            GameObject src4 = assetBundleLocal.LoadAsset<GameObject>("h_woodtorch_white");
 
-            GameObject src4 = siegemodPack4;
             PieceConfig pieceConfig4 = new PieceConfig();
             pieceConfig4.PieceTable = "Hammer";
             pieceConfig4.Category = "MoreLights";
@@ -243,9 +238,8 @@ namespace MoreLights
 
 
             //first add the asset
-            var siegemodPack5 = assetBundleLocal.LoadAsset<GameObject>("h_groundtorch_cyan");
+            GameObject src5 = assetBundleLocal.LoadAsset<GameObject>("h_groundtorch_cyan");
 
-            GameObject src5 = siegemodPack5;
             PieceConfig pieceConfig5 = new PieceConfig();
             pieceConfig5.PieceTable = "Hammer";
             pieceConfig5.Category = "MoreLights";
@@ -277,9 +271,8 @@ namespace MoreLights
 
 
             //first add the asset
-            var siegemodPack6 = assetBundleLocal.LoadAsset<GameObject>("h_groundtorch_green");
+            GameObject src6 = assetBundleLocal.LoadAsset<GameObject>("h_groundtorch_green");
 
-            GameObject src6 = siegemodPack6;
             PieceConfig pieceConfig6 = new PieceConfig();
             pieceConfig6.PieceTable = "Hammer";
             pieceConfig6.Category = "MoreLights";
@@ -310,9 +303,8 @@ namespace MoreLights
 
 
             //first add the asset
-            var siegemodPack7 = assetBundleLocal.LoadAsset<GameObject>("h_groundtorch_purple");
+            GameObject src7 = assetBundleLocal.LoadAsset<GameObject>("h_groundtorch_purple");
 
-            GameObject src7 = siegemodPack7;
             PieceConfig pieceConfig7 = new PieceConfig();
             pieceConfig7.PieceTable = "Hammer";
             pieceConfig7.Category = "MoreLights";
@@ -348,9 +340,8 @@ namespace MoreLights
             PieceManager.Instance.AddPiece(custompiece7);
 
             //first add the asset
-            var siegemodPack8 = assetBundleLocal.LoadAsset<GameObject>("h_groundtorch_red");
+            GameObject src8 = assetBundleLocal.LoadAsset<GameObject>("h_groundtorch_red");
 
-            GameObject src8 = siegemodPack8;
             PieceConfig pieceConfig8 = new PieceConfig();
             pieceConfig8.PieceTable = "Hammer";
             pieceConfig8.Category = "MoreLights";
@@ -380,9 +371,8 @@ namespace MoreLights
             PieceManager.Instance.AddPiece(custompiece8);
 
             //first add the asset
-            var siegemodPack9 = assetBundleLocal.LoadAsset<GameObject>("h_groundtorch_white");
+            GameObject src9 = assetBundleLocal.LoadAsset<GameObject>("h_groundtorch_white");
 
-            GameObject src9 = siegemodPack9;
             PieceConfig pieceConfig9 = new PieceConfig();
             pieceConfig9.PieceTable = "Hammer";
             pieceConfig9.Category = "MoreLights";
@@ -414,9 +404,8 @@ namespace MoreLights
 
             //Wall
             //first add the asset
-            var siegemodPack10 = assetBundleLocal.LoadAsset<GameObject>("h_walltorch_cyan");
+            GameObject src10 = assetBundleLocal.LoadAsset<GameObject>("h_walltorch_cyan");
 
-            GameObject src10 = siegemodPack10;
             PieceConfig pieceConfig10 = new PieceConfig();
             pieceConfig10.PieceTable = "Hammer";
             pieceConfig10.Category = "MoreLights";
@@ -453,9 +442,8 @@ namespace MoreLights
 
 
             //first add the asset
-            var siegemodPack11 = assetBundleLocal.LoadAsset<GameObject>("h_walltorch_green");
+            GameObject src11 = assetBundleLocal.LoadAsset<GameObject>("h_walltorch_green");
 
-            GameObject src11 = siegemodPack11;
             PieceConfig pieceConfig11 = new PieceConfig();
             pieceConfig11.PieceTable = "Hammer";
             pieceConfig11.Category = "MoreLights";
@@ -492,9 +480,8 @@ namespace MoreLights
 
 
             //first add the asset
-            var siegemodPack12 = assetBundleLocal.LoadAsset<GameObject>("h_walltorch_purple");
+            GameObject src12 = assetBundleLocal.LoadAsset<GameObject>("h_walltorch_purple");
 
-            GameObject src12 = siegemodPack12;
             PieceConfig pieceConfig12 = new PieceConfig();
             pieceConfig12.PieceTable = "Hammer";
             pieceConfig12.Category = "MoreLights";
@@ -537,9 +524,8 @@ namespace MoreLights
 
 
             //first add the asset
-            var siegemodPack13 = assetBundleLocal.LoadAsset<GameObject>("h_walltorch_red");
+            GameObject src13 = assetBundleLocal.LoadAsset<GameObject>("h_walltorch_red");
 
-            GameObject src13 = siegemodPack13;
             PieceConfig pieceConfig13 = new PieceConfig();
             pieceConfig13.PieceTable = "Hammer";
             pieceConfig13.Category = "MoreLights";
@@ -576,9 +562,8 @@ namespace MoreLights
 
 
             //first add the asset
-            var siegemodPack14 = assetBundleLocal.LoadAsset<GameObject>("h_walltorch_white");
+            GameObject src14 = assetBundleLocal.LoadAsset<GameObject>("h_walltorch_white");
 
-            GameObject src14 = siegemodPack14;
             PieceConfig pieceConfig14 = new PieceConfig();
             pieceConfig14.PieceTable = "Hammer";
             pieceConfig14.Category = "MoreLights";
@@ -615,9 +600,8 @@ namespace MoreLights
 
             //Brazier Ceiling
             //first add the asset
-            var siegemodPack15 = assetBundleLocal.LoadAsset<GameObject>("h_brazierceiling_cyan");
+            GameObject src15 = assetBundleLocal.LoadAsset<GameObject>("h_brazierceiling_cyan");
 
-            GameObject src15 = siegemodPack15;
             PieceConfig pieceConfig15 = new PieceConfig();
             pieceConfig15.PieceTable = "Hammer";
             pieceConfig15.Category = "MoreLights";
@@ -654,9 +638,8 @@ namespace MoreLights
 
 
             //first add the asset
-            var siegemodPack16 = assetBundleLocal.LoadAsset<GameObject>("h_brazierceiling_green");
+            GameObject src16 = assetBundleLocal.LoadAsset<GameObject>("h_brazierceiling_green");
 
-            GameObject src16 = siegemodPack16;
             PieceConfig pieceConfig16 = new PieceConfig();
             pieceConfig16.PieceTable = "Hammer";
             pieceConfig16.Category = "MoreLights";
@@ -693,9 +676,8 @@ namespace MoreLights
 
 
             //first add the asset
-            var siegemodPack17 = assetBundleLocal.LoadAsset<GameObject>("h_brazierceiling_purple");
+            GameObject src17 = assetBundleLocal.LoadAsset<GameObject>("h_brazierceiling_purple");
 
-            GameObject src17 = siegemodPack17;
             PieceConfig pieceConfig17 = new PieceConfig();
             pieceConfig17.PieceTable = "Hammer";
             pieceConfig17.Category = "MoreLights";
@@ -738,9 +720,8 @@ namespace MoreLights
 
 
             //first add the asset
-            var siegemodPack18 = assetBundleLocal.LoadAsset<GameObject>("h_brazierceiling_red");
+            GameObject src18 = assetBundleLocal.LoadAsset<GameObject>("h_brazierceiling_red");
 
-            GameObject src18 = siegemodPack18;
             PieceConfig pieceConfig18 = new PieceConfig();
             pieceConfig18.PieceTable = "Hammer";
             pieceConfig18.Category = "MoreLights";
@@ -777,9 +758,8 @@ namespace MoreLights
 
 
             //first add the asset
-            var siegemodPack19 = assetBundleLocal.LoadAsset<GameObject>("h_brazierceiling_white");
+            GameObject src19 = assetBundleLocal.LoadAsset<GameObject>("h_brazierceiling_white");
 
-            GameObject src19 = siegemodPack19;
             PieceConfig pieceConfig19 = new PieceConfig();
             pieceConfig19.PieceTable = "Hammer";
             pieceConfig19.Category = "MoreLights";
